@@ -70,5 +70,7 @@ public class JobTests
 		Run(1);
 		Assert.False(taxi.isKinematic);
 		Assert.True(drop.wheel.wheel.activeSelf);
+		GameObject.Frame(0.5f);
+		Assert.False(taxi.isKinematic);
 	}
 }

@@ -24,7 +24,8 @@ namespace CinemaDirector
         // Update is called once per frame
         void Update()
         {
-
+            if (drop) return; // dropped off already
+            drop = true;
             // A kinematic body ignores physics forces, which holds the taxi in place at the stop.
             Taxi.GetComponent<Rigidbody>().isKinematic = true;     
             nextPoint.SetActive(true);
